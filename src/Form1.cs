@@ -2776,6 +2776,77 @@ namespace PSSTPSST4
 			return rt;
 		}
 
+		/// <summary>
+		/// ディレクトリを開く
+		/// </summary>
+		private void openDirectory( String path ) {
+			if( ! Directory.Exists( path ) )
+			{
+				wlog( conf.getString("DirectoryNotExists") + "\r\n" );
+				return;
+			}
+
+			//抽出条件と除外条件
+			List<Regex> filters    = new List<Regex>();
+			List<Regex> exceptions = new List<Regex>();
+			RegexOptions opt = RegexOptions.IgnoreCase;
+			if( checkBoxFilterIC.Checked ) opt = RegexOptions.None;
+			String key = radioButtonFilterREG.Checked ? "WrongRegexForFilter" : "WrongWildcardForFilter";
+			String cond = null;
+			try{
+				foreach( String s in textBoxFilter.Lines )
+				{
+					if( s == "" ) continue;
+					cond = s;
+					filters.Add( new Regex( radioButtonFilterREG.Checked ? s : wildcard2regex( s ), opt ) );
+				}
+				key = "WrongWildcardForException";
+				foreach( String s in textBoxException.Lines )
+				{
+					if( s == "" ) continue;
+					cond = s;
+					exceptions.Add( new Regex( wildcard2regex( s ), RegexOptions.IgnoreCase ) );
+				}
+			}catch( System.Exception myEx ){
+				voidExceptions( myEx );
+				wlog( String.Format( conf.getString( key ) + "\r\n", cond ) );
+				return;
+			}
+
+			//全ファイル/フォルダ（値はファイルであるか）
+			String[] files = Directory.GetFiles( path );
+			String[] dirs  = Directory.GetDirectories( path );
+			ht_allFiles = new Hashtable();
+			foreach( String s in files ) ht_allFiles[ Path.GetFileName( s ) ] = true;
+			foreach( String s in dirs ) ht_allFiles[ Path.GetFileName( s ) ] = false;
+
+			String[] names = radioModeFolder.Checked ? dirs : files;
+			for( int i=0; i<names.Length; ++i ) names[i] = Path.GetFileName( names[i] );
+			Array.Sort( names, StringComparer.OrdinalIgnoreCase );
+
+			ht_hit = new Hashtable();
+			StringBuilder sb = new StringBuilder();
+			foreach( String name in names )
+			{
+				bool hit = ( filters.Count == 0 );
+				foreach( Regex r in filters ) if( r.IsMatch( name ) ) hit = true;
+				foreach( Regex r in exceptions ) if( r.IsMatch( name ) ) hit = false;
+
+				FileAttributes attr = File.GetAttributes( Path.Combine( path, name ) );
+				if( checkBoxExceptionRO.Checked && ( attr & FileAttributes.ReadOnly ) != 0 ) hit = false;
+				if( checkBoxExceptionHid.Checked && ( attr & FileAttributes.Hidden ) != 0 ) hit = false;
+				if( checkBoxExceptionSys.Checked && ( attr & FileAttributes.System ) != 0 ) hit = false;
+				if( ! hit ) continue;
+
+				ht_hit[ name ] = ! radioModeFolder.Checked;
+				sb.Append( name + "\r\n" );
+			}
+
+			this.DIR_current = path;
+			this.textBoxC.Text = sb.ToString();
+			wlog( String.Format( conf.getString("DirectoryOpened") + "\r\n", path, filters.Count, exceptions.Count, names.Length, ht_hit.Count ) );
+		}
+
 
 		/// <summary>
 		/// ファイルドロップ （読み取り専用）
@@ -3046,6 +3117,90 @@ namespace PSSTPSST4
 		{
 			this.comboAppendStr.Text = this.comboBoxExifSup.Text;
 			this.appendString( "t" );
+		}
+
+		/// <summary>
+		/// キーワードをファイルの日時に置換する
+		/// </summary>
+		private void buttonReplaceTimestamp_Click(object sender, System.EventArgs e)
+		{
+			this.replaceKeywords( false );
+		}
+
+		/// <summary>
+		/// キーワードを画像の撮影日時に置換する
+		/// </summary>
+		private void buttonReplaceExif_Click(object sender, System.EventArgs e)
+		{
+			this.replaceKeywords( true );
+		}
+
+		private void replaceKeywords( bool exif ) {
+			if( opelock == true ) return;
+
+			String[] newlines = this.textBoxN.Lines;
+			if( newlines.Length == 0 ) return;
+
+			String[] names = this.textBoxC.Lines;
+			int rowC = names.Length;
+			if( 0 < rowC ) rowC--;
+
+			this.formP.setDenominator( newlines.Length );
+			this.showformP();
+
+			for( int i = 0; i < newlines.Length && i < rowC; ++i )
+			{
+				String p = Path.Combine( this.DIR_current, names[i] );
+				DateTime? t = exif ? this.getExifDate( p ) : this.getTimestamp( p );
+				if( t.HasValue )
+				{
+					//<年> → yyyy 書式で置換
+					foreach( DictionaryEntry k in this.keyreplace )
+					{
+						newlines[i] = newlines[i].Replace( (String)k.Key, t.Value.ToString( ((String)k.Value).Trim('<', '>') ) );
+					}
+				}
+				this.formP.setNumerator(i);
+			}
+
+			//値の貼り付け
+			this.difflist.locked = true;
+
+			this.textBoxN.Lines  = newlines;
+
+			difflist.makeWhole( this.textBoxN.Text, 0 );
+			this.difflist.locked = false;
+			this.hideformP();
+		}
+
+		/// <summary>
+		/// 作成/更新/アクセス日時（comboBoxTimestamp）
+		/// </summary>
+		private DateTime? getTimestamp( String p ) {
+			FileSystemInfo fi = new FileInfo( p );
+			if( ! fi.Exists ) fi = new DirectoryInfo( p );
+			if( ! fi.Exists ) return null;
+
+			if( this.comboBoxTimestamp.SelectedIndex == 1 ) return fi.LastWriteTime;
+			if( this.comboBoxTimestamp.SelectedIndex == 2 ) return fi.LastAccessTime;
+			return fi.CreationTime;
+		}
+
+		/// <summary>
+		/// Exifの撮影日時（DateTimeOriginal）、無ければnull
+		/// </summary>
+		private DateTime? getExifDate( String p ) {
+			try{
+				using( FileStream fs = File.OpenRead( p ) )
+				using( Image img = Image.FromStream( fs, false, false ) )
+				{
+					String s = Encoding.ASCII.GetString( img.GetPropertyItem( 0x9003 ).Value ).TrimEnd( '\0' );
+					return DateTime.ParseExact( s, "yyyy:MM:dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture );
+				}
+			}catch( System.Exception myEx ){
+				voidExceptions( myEx );
+				return null;
+			}
 		}
 
 		/// <summary>
@@ -3994,6 +4149,147 @@ namespace PSSTPSST4
 			redo();
 		}
 
+
+		/// <summary>
+		/// リネーム（FLG_int_UnRedo 0:通常, -1:取り消し, 1:やり直し）
+		/// </summary>
+		private void buttonRename_Click(object sender, System.EventArgs e)
+		{
+			if( opelock == true ) return;
+
+			try{
+				String[] u = new String[]{ "\r\n" };
+				String[] before;
+				String[] after;
+				if( FLG_int_UnRedo == 0 )
+				{
+					//左辺は末尾の空行を除く
+					before = this.textBoxC.Lines;
+					if( 0 < before.Length ) Array.Resize( ref before, before.Length - 1 );
+					after = this.textBoxN.Lines;
+				}else{
+					before = historyRename.getHistory( 0 ).Split( u, StringSplitOptions.None );
+					after  = historyRename.getHistory( FLG_int_UnRedo ).Split( u, StringSplitOptions.None );
+				}
+
+				bool isFile = ! radioModeFolder.Checked;
+				String[] status = new String[ before.Length ];
+				String[] newname = new String[ before.Length ];
+				Hashtable taken = new Hashtable( StringComparer.OrdinalIgnoreCase );
+
+				FormGrid fg = new FormGrid();
+				fg.setXY( this.Left + this.Width / 2, this.Top + this.Height / 2 );
+				if( FLG_int_UnRedo == -1 ) fg.changeLabelText( conf.getString("ConfirmUndoRename") );
+				if( FLG_int_UnRedo == 1 ) fg.changeLabelText( conf.getString("ConfirmRedoRename") );
+
+				for( int i = 0; i < before.Length; ++i )
+				{
+					String cur = before[i];
+					String nn = ( i < after.Length ) ? after[i] : "";
+					newname[i] = nn;
+					String curpath = Path.Combine( DIR_current, cur );
+
+					if( ! ( isFile ? File.Exists( curpath ) : Directory.Exists( curpath ) ) ){
+						status[i] = "missing";
+					}else if( nn == "" || nn == cur ){
+						status[i] = "notchanged";
+					}else if( nn.IndexOfAny( Path.GetInvalidFileNameChars() ) != -1 ){
+						status[i] = "badchar";
+					}else if( 260 <= Path.Combine( DIR_current, nn ).Length ){
+						status[i] = "toolongpath";
+					}else if( taken.ContainsKey( nn ) || ( String.Compare( nn, cur, true ) != 0 &&
+						( File.Exists( Path.Combine( DIR_current, nn ) ) || Directory.Exists( Path.Combine( DIR_current, nn ) ) ) ) ){
+						status[i] = "collision";
+					}else if( isFile && this.isLocked( curpath ) ){
+						status[i] = "locked";
+					}else if( ! this.canCopyChk( nn ) ){
+						status[i] = "cannotrenamechk";
+					}else{
+						status[i] = "validname";
+						taken[ nn ] = true;
+					}
+					fg.addRow( cur, nn, status[i] == "validname" ? nn : cur, status[i] );
+				}
+
+				fg.ShowDialog();
+				bool exec = fg.execResult;
+				fg.Dispose();
+				if( ! exec ) return;
+
+				//リネーム実行
+				int renamed = 0, notchanged = 0, collision = 0;
+				String[] result = new String[ before.Length ];
+				for( int i = 0; i < before.Length; ++i )
+				{
+					result[i] = before[i];
+					if( status[i] == "validname" )
+					{
+						try{
+							String from = Path.Combine( DIR_current, before[i] );
+							String to   = Path.Combine( DIR_current, newname[i] );
+							if( isFile ) File.Move( from, to ); else Directory.Move( from, to );
+							result[i] = newname[i];
+							renamed++;
+							continue;
+						}catch( System.Exception myEx ){
+							voidExceptions( myEx );
+							status[i] = "unknownerror";
+						}
+					}
+					if( status[i] == "notchanged" ) notchanged++;
+					if( status[i] == "collision" ) collision++;
+				}
+				int notrenamed = before.Length - renamed;
+				wlog( String.Format( conf.getString("RenameResult") + "\r\n", renamed, notrenamed, notchanged, collision, notrenamed - notchanged - collision ) );
+
+				//リネーム履歴
+				if( FLG_int_UnRedo != 0 )
+				{
+					historyRename.addStep( FLG_int_UnRedo );
+				}else if( 0 < renamed ){
+					String joined = String.Join( "\r\n", before );
+					// A list that no longer matches the last step starts a new history.
+					if( historyRename.history.Count == 0 || historyRename.getHistory( 0 ) != joined )
+					{
+						historyRename = new TextHistory( joined );
+					}
+					historyRename.setHistory( String.Join( "\r\n", result ) );
+				}
+				buttonRenameUndo.Visible = historyRename.canUndo();
+				buttonRenameRedo.Visible = historyRename.canRedo();
+
+				openDirectory( DIR_current );
+			}finally{
+				FLG_int_UnRedo = 0;
+			}
+		}
+
+		/// <summary>
+		/// 他から使用中のファイルか
+		/// </summary>
+		private bool isLocked( String path ) {
+			try{
+				using( FileStream fs = File.Open( path, FileMode.Open, FileAccess.Read, FileShare.None ) ){}
+				return false;
+			}catch( System.Exception myEx ){
+				voidExceptions( myEx );
+				return true;
+			}
+		}
+
+		/// <summary>
+		/// システムファイルをその名前で複製できるか（複製は直ちに削除）
+		/// </summary>
+		private bool canCopyChk( String name ) {
+			try{
+				File.Copy( FIN_filechk, FIN_dirchk + name );
+				File.Delete( FIN_dirchk + name );
+				return true;
+			}catch( System.Exception myEx ){
+				voidExceptions( myEx );
+				return false;
+			}
+		}
 
 		private void buttonRenameUndo_Click(object sender, System.EventArgs e)
 		{
