@@ -3191,8 +3191,7 @@ namespace PSSTPSST4
 		/// </summary>
 		private DateTime? getExifDate( String p ) {
 			try{
-				using( FileStream fs = File.OpenRead( p ) )
-				using( Image img = Image.FromStream( fs, false, false ) )
+				using( Image img = Image.FromFile( p ) )
 				{
 					String s = Encoding.ASCII.GetString( img.GetPropertyItem( 0x9003 ).Value ).TrimEnd( '\0' );
 					return DateTime.ParseExact( s, "yyyy:MM:dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture );
