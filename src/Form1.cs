@@ -2348,6 +2348,8 @@ namespace PSSTPSST4
 
 		private void Form1_SizeChanged(object sender, System.EventArgs e)
 		{
+			// Autoscaling inside InitializeComponent comes before the constructor sets tempHeight.
+			if( tempHeight == 0 ) return;
 
 			// A minimized window reports tiny sizes, so resizing panels to match would shrink them
 			// for nothing.
