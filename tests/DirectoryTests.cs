@@ -38,6 +38,32 @@ namespace PSSTPSST4.Tests
 		}
 
 		[Fact]
+		public void DropHistoryAndReloadOpenDirectories()
+		{
+			String d = MakeDir();
+			String e = H.TempDir();
+			File.WriteAllText( Path.Combine( e, "z.txt" ), "z" );
+			using( Form1 f = H.NewForm() )
+			{
+				TextBox c = H.Get<TextBox>( f, "textBoxC" );
+				ComboBox combo = H.Get<ComboBox>( f, "comboBoxDirectory" );
+				DataObject o = new DataObject( DataFormats.FileDrop, new String[]{ Path.Combine( e, "z.txt" ) } );
+				H.Call( f, "textBoxC_DragDrop", null, new DragEventArgs( o, 0, 0, 0, DragDropEffects.All, DragDropEffects.All ) );
+				Assert.Equal( "z.txt\r\n", c.Text );
+
+				combo.Items.Add( d );
+				combo.SelectedIndex = 1;
+				H.Click( f, "comboBoxDirectory_SelectionChangeCommitted" );
+				Assert.Equal( "a.txt\r\nb.TXT\r\nc.jpg\r\nro.txt\r\nskip.txt\r\n", c.Text );
+				Assert.Equal( d, combo.Items[0] );
+
+				File.WriteAllText( Path.Combine( d, "new.txt" ), "n" );
+				H.Click( f, "buttonReload_Click" );
+				Assert.Contains( "new.txt", c.Text );
+			}
+		}
+
+		[Fact]
 		public void CaseOptionAndRegexNarrowTheList()
 		{
 			String d = MakeDir();

@@ -55,6 +55,22 @@ namespace PSSTPSST4.Tests
 			Call( o, name, null, EventArgs.Empty );
 		}
 
+		//右辺の各行（末尾の空行は除く）
+		public static String[] N( Form1 f )
+		{
+			return Get<TextBoxCmd>( f, "textBoxN" ).Text.Replace( "\r\n", "\n" ).TrimEnd( '\n' ).Split( '\n' );
+		}
+
+		//左辺にファイルを並べて起動
+		public static Form1 FormWith( params String[] files )
+		{
+			String d = TempDir();
+			foreach( String n in files ) File.WriteAllText( Path.Combine( d, n ), n );
+			Form1 f = NewForm();
+			Call( f, "openDirectory", d );
+			return f;
+		}
+
 		public static String Log( Form1 f )
 		{
 			return Get<TextBox>( f, "textBoxLog" ).Text;

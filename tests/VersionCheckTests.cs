@@ -3,7 +3,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PSSTPSST4.Tests
@@ -33,11 +35,37 @@ namespace PSSTPSST4.Tests
 			} );
 		}
 
+		const String ANSWER = "<PSSTPSST><Version>4.30</Version><LogLine>新版</LogLine><Information active=\"True\"><String>info</String><URL>http://x/</URL></Information></PSSTPSST>";
+
+		[Fact]
+		public void CheckAtStartLogsTheLineAndFillsTheHelpDialog()
+		{
+			int port;
+			Serve( "200 OK", ANSWER, out port );
+			using( Form1 f = H.NewForm() )
+			{
+				H.Set( f, "FIN_updatecheckURL", "http://127.0.0.1:" + port + "/v/version.php" );
+				H.Set( f, "allowHTTP", true );
+				H.Show( f );
+				for( int i = 0; i < 100 && ! H.Log( f ).Contains( "新版" ); ++i )
+				{
+					Thread.Sleep( 100 );
+					Application.DoEvents();
+				}
+
+				Assert.Contains( "バージョンチェック中... 新版\r\n", H.Log( f ) );
+				FormHelp help = H.Get<FormHelp>( f, "formHelp" );
+				Assert.Equal( "http://x/", H.Get<LinkLabel>( help, "linkURL" ).Text );
+				Assert.Equal( "info", H.Get<Label>( help, "labelCorpName" ).Text );
+				Assert.True( help.getAllowHTTP() );
+			}
+		}
+
 		[Fact]
 		public void AnswerFillsTheFields()
 		{
 			int port;
-			Task<String> req = Serve( "200 OK", "<PSSTPSST><Version>4.30</Version><LogLine>新版</LogLine><Information active=\"True\"><String>info</String><URL>http://x/</URL></Information></PSSTPSST>", out port );
+			Task<String> req = Serve( "200 OK", ANSWER, out port );
 			VersionCheck vc = new VersionCheck( "http://127.0.0.1:" + port + "/v/version.php", "4.21" );
 			vc.access();
 
