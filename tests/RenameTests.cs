@@ -8,20 +8,19 @@ namespace PSSTPSST4.Tests
 {
 	public class RenameTests
 	{
-		static Form1 Open( String d, params String[] files )
+		static Form1 Open( out String d, params String[] files )
 		{
-			foreach( String n in files ) File.WriteAllText( Path.Combine( d, n ), n );
-			Form1 f = H.NewForm();
+			Form1 f = H.FormWith( files );
 			H.Show( f );
-			H.Call( f, "openDirectory", d );
+			d = H.Get<String>( f, "DIR_current" );
 			return f;
 		}
 
 		[Fact]
 		public void YesRenamesRefreshesAndLogs()
 		{
-			String d = H.TempDir();
-			using( Form1 f = Open( d, "a.txt", "b.txt" ) )
+			String d;
+			using( Form1 f = Open( out d, "a.txt", "b.txt" ) )
 			{
 				H.Get<TextBoxCmd>( f, "textBoxN" ).AppendText( "x.txt\r\ny.txt\r\n" );
 				H.Answer( true );
@@ -38,8 +37,8 @@ namespace PSSTPSST4.Tests
 		[Fact]
 		public void NoLeavesEverything()
 		{
-			String d = H.TempDir();
-			using( Form1 f = Open( d, "a.txt" ) )
+			String d;
+			using( Form1 f = Open( out d, "a.txt" ) )
 			{
 				H.Get<TextBoxCmd>( f, "textBoxN" ).AppendText( "x.txt" );
 				H.Answer( false );
@@ -55,8 +54,8 @@ namespace PSSTPSST4.Tests
 		[Fact]
 		public void PreviewGivesEachPairItsStatus()
 		{
-			String d = H.TempDir();
-			using( Form1 f = Open( d, "a.txt", "b.txt", "c.txt", "d.txt", "e.txt", "f.txt", "g.txt" ) )
+			String d;
+			using( Form1 f = Open( out d, "a.txt", "b.txt", "c.txt", "d.txt", "e.txt", "f.txt", "g.txt" ) )
 			{
 				File.Delete( Path.Combine( d, "g.txt" ) );
 				H.Get<TextBoxCmd>( f, "textBoxN" ).AppendText( "a.txt\r\nc.txt\r\nn.txt\r\nn.txt\r\nx/y\r\nF.TXT\r\nz.txt" );
@@ -77,8 +76,8 @@ namespace PSSTPSST4.Tests
 		[Fact]
 		public void UndoAndRedoMoveTheNamesBackAndForth()
 		{
-			String d = H.TempDir();
-			using( Form1 f = Open( d, "a.txt", "b.txt" ) )
+			String d;
+			using( Form1 f = Open( out d, "a.txt", "b.txt" ) )
 			{
 				H.Get<TextBoxCmd>( f, "textBoxN" ).AppendText( "a1.txt\r\nb.txt" );
 				H.Answer( true );
