@@ -1295,6 +1295,8 @@ namespace PSSTPSST4
 			this.comboAppendNum.Name = "comboAppendNum";
 			this.comboAppendNum.Size = new System.Drawing.Size(100, 20);
 			this.comboAppendNum.TabIndex = 608;
+			this.comboAppendNum.SelectionChangeCommitted += new System.EventHandler(this.comboAppendNum_SelectionChangeCommitted);
+			this.comboAppendNum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboAppendNum_KeyDown);
 			// 
 			// comboAppendStr
 			// 
@@ -1304,6 +1306,8 @@ namespace PSSTPSST4
 			this.comboAppendStr.Name = "comboAppendStr";
 			this.comboAppendStr.Size = new System.Drawing.Size(100, 20);
 			this.comboAppendStr.TabIndex = 605;
+			this.comboAppendStr.SelectionChangeCommitted += new System.EventHandler(this.comboAppendStr_SelectionChangeCommitted);
+			this.comboAppendStr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboAppendStr_KeyDown);
 			// 
 			// buttonAppendStrT
 			// 
@@ -4040,6 +4044,11 @@ namespace PSSTPSST4
 			if ( Control.ModifierKeys == Keys.Control && e.KeyValue == 65 )
 			{
 				textBoxN.SelectAll();
+				e.SuppressKeyPress = true;
+			}
+			else if( e.Control && e.KeyCode == Keys.Z )
+			{
+				// Ctrl+Z / Ctrl+Shift+Z run in PreviewKeyDown; keep the TextBox's own undo out
 				e.SuppressKeyPress = true;
 			}
 		}

@@ -41,6 +41,29 @@ namespace PSSTPSST4.Tests
 		}
 
 		[Fact]
+		public void AppendCombosKeepEnterAndChosenEntryInHistory()
+		{
+			using( Form1 f = H.NewForm() )
+			{
+				foreach( String name in new String[]{ "comboAppendStr", "comboAppendNum" } )
+				{
+					ComboBox c = H.Get<ComboBox>( f, name );
+					foreach( String t in new String[]{ "1", "2" } )
+					{
+						c.Text = t;
+						H.Call( c, "OnKeyDown", new KeyEventArgs( Keys.Enter ) );
+					}
+					Assert.Equal( new object[]{ "2", "1" }, new object[]{ c.Items[0], c.Items[1] } );
+
+					c.SelectedIndex = 1;
+					H.Call( c, "OnSelectionChangeCommitted", EventArgs.Empty );
+					Assert.Equal( new object[]{ "1", "2" }, new object[]{ c.Items[0], c.Items[1] } );
+					Assert.Equal( 2, c.Items.Count );
+				}
+			}
+		}
+
+		[Fact]
 		public void AppendNumberThatIsNoNumberIsLogged()
 		{
 			using( Form1 f = H.FormWith( "a.txt" ) )
@@ -120,6 +143,21 @@ namespace PSSTPSST4.Tests
 
 				H.Click( f, "buttonClear_Click" );
 				Assert.Equal( "", n.Text );
+			}
+		}
+
+		[Fact]
+		public void TextUndoKeysAreKeptFromTheTextBox()
+		{
+			using( Form1 f = H.NewForm() )
+			{
+				TextBoxCmd n = H.Get<TextBoxCmd>( f, "textBoxN" );
+				foreach( Keys k in new Keys[]{ Keys.Control | Keys.Z, Keys.Control | Keys.Shift | Keys.Z, Keys.Z } )
+				{
+					KeyEventArgs e = new KeyEventArgs( k );
+					H.Call( n, "OnKeyDown", e );
+					Assert.Equal( k != Keys.Z, e.SuppressKeyPress );
+				}
 			}
 		}
 
