@@ -4416,8 +4416,8 @@ namespace PSSTPSST4
 			if( Regex.IsMatch( path, @"\.csv$", RegexOptions.IgnoreCase ) )
 			{
 				// This removes the comma that saveFile put before the extension, turning
-				// "photo,.jpg" back into "photo.jpg".
-				this.textBoxN.Text = this.textBoxN.Text.Replace(",", "");
+				// "photo,.jpg" back into "photo.jpg". Other commas in a name stay.
+				this.textBoxN.Text = Regex.Replace( this.textBoxN.Text, @"^(.*),(\.[^.]*)$", "$1" + "$2", RegexOptions.Multiline);
 			}
 
 			difflist.makeWhole( this.textBoxN.Text, 0 );

@@ -355,18 +355,18 @@ namespace PSSTPSST4
                 _pRB3_tab = 0;
                 System.Diagnostics.Debug.WriteLine(e2.ToString());
             }
-            _directory = doc.SelectSingleNode("/PSSTPSST/Directory").InnerXml;
-            _filter = doc.SelectSingleNode("/PSSTPSST/Filter").InnerXml;
+            _directory = doc.SelectSingleNode("/PSSTPSST/Directory").InnerText;
+            _filter = doc.SelectSingleNode("/PSSTPSST/Filter").InnerText;
             _filter_REG = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Filter/@regex").InnerXml);
             _filter_IC = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Filter/@ignorecase").InnerXml);
-            _exception = doc.SelectSingleNode("/PSSTPSST/Exception").InnerXml;
+            _exception = doc.SelectSingleNode("/PSSTPSST/Exception").InnerText;
             _exception_RO = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Exception/@readonly").InnerXml);
             _exception_Hid = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Exception/@hidden").InnerXml);
             _exception_Sys = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Exception/@system").InnerXml);
-            _appendStr = doc.SelectSingleNode("/PSSTPSST/Append/String").InnerXml;
-            _appendNum = doc.SelectSingleNode("/PSSTPSST/Append/Number").InnerXml;
-            _replaceF = doc.SelectSingleNode("/PSSTPSST/Replace/Old").InnerXml;
-            _replaceR = doc.SelectSingleNode("/PSSTPSST/Replace/New").InnerXml;
+            _appendStr = doc.SelectSingleNode("/PSSTPSST/Append/String").InnerText;
+            _appendNum = doc.SelectSingleNode("/PSSTPSST/Append/Number").InnerText;
+            _replaceF = doc.SelectSingleNode("/PSSTPSST/Replace/Old").InnerText;
+            _replaceR = doc.SelectSingleNode("/PSSTPSST/Replace/New").InnerText;
             _replace_REG = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Replace/@regex").InnerXml);
             _replace_IC = Boolean.Parse(doc.SelectSingleNode("/PSSTPSST/Replace/@ignorecase").InnerXml);
             _enc_Open = doc.SelectSingleNode("/PSSTPSST/Encoding/@open").InnerXml;
@@ -721,15 +721,21 @@ namespace PSSTPSST4
             // "ad", pos 1 gives "bc" at 1.
             length = Math.Abs(newtextLength - mirrorLength);
             newdiff = new TextDiff();
-            if (mirrorLength < newtextLength)
+            if (mirrorLength < newtextLength && newtext.Remove(pos - length, length) == this.mirror)
             {
                 insertString = newtext.Substring(pos - length, length);
                 newdiff.setDiff(this.TYPE_INSERT, pos - length, length, insertString);
             }
-            else if (newtextLength < mirrorLength)
+            else if (newtextLength < mirrorLength && this.mirror.Remove(pos, length) == newtext)
             {
                 deleteString = this.mirror.Substring(pos, length);
                 newdiff.setDiff(this.TYPE_DELETE, pos, length, deleteString);
+            }
+            else
+            {
+                // Typed over a selection: neither a plain insert nor delete, so keep both texts.
+                this.makeWhole(newtext, pos);
+                return;
             }
             this.ship.Add(newdiff);
 
@@ -1070,8 +1076,10 @@ namespace PSSTPSST4
             finally
             {
                 // Set after every attempt, including failed or thrown ones, so it means finished,
-                // not succeeded.
+                // not succeeded. Closing a response also closes its stream and reader.
                 this.complete = true;
+                if (res != null) res.Close();
+                if (hwr != null) hwr.Close();
             }
         }
     }

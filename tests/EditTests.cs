@@ -132,6 +132,13 @@ namespace PSSTPSST4.Tests
 				H.Click( f, "buttonAppendStrH_Click" );
 				n.AppendText( "!" );
 				String typed = n.Text;
+				foreach( int over in new int[]{ 1, 2 } )
+				{
+					n.Select( 0, over );
+					n.SelectedText = "y";
+					H.Click( f, "buttonTextUndo_Click" );
+					Assert.Equal( typed, n.Text );
+				}
 
 				H.Click( f, "buttonTextUndo_Click" );
 				Assert.Equal( new String[]{ "xa.txt", "xb.txt" }, H.N( f ) );
@@ -164,7 +171,7 @@ namespace PSSTPSST4.Tests
 		[Fact]
 		public void CsvSaveAndOpenInBothEncodingsAndTabs()
 		{
-			using( Form1 f = H.FormWith( "写真.jpg", "b.txt" ) )
+			using( Form1 f = H.FormWith( "写真.jpg", "b.txt", "c,d.txt" ) )
 			{
 				String d = H.TempDir();
 				H.Click( f, "buttonCopy_Click" );
@@ -174,18 +181,18 @@ namespace PSSTPSST4.Tests
 					H.Get<ComboBox>( f, "comboBoxEncSave" ).Text = enc;
 					H.Call( f, "saveFile", p );
 					String saved = Encoding.GetEncoding( enc ).GetString( File.ReadAllBytes( p ) ).TrimStart( '\uFEFF' );
-					Assert.Equal( "b,.txt\n写真,.jpg", saved.Replace( "\r\n", "\n" ).TrimEnd( '\n' ) );
+					Assert.Equal( "b,.txt\nc,d,.txt\n写真,.jpg", saved.Replace( "\r\n", "\n" ).TrimEnd( '\n' ) );
 
 					H.Click( f, "buttonClear_Click" );
 					H.Get<ComboBox>( f, "comboBoxEncOpen" ).Text = enc;
 					H.Call( f, "loadFile", p );
-					Assert.Equal( new String[]{ "b.txt", "写真.jpg" }, H.N( f ) );
+					Assert.Equal( new String[]{ "b.txt", "c,d.txt", "写真.jpg" }, H.N( f ) );
 				}
 
 				H.Click( f, "buttonTabIns_Click" );
-				Assert.Equal( new String[]{ "b\t.txt", "写真\t.jpg" }, H.N( f ) );
+				Assert.Equal( new String[]{ "b\t.txt", "c,d\t.txt", "写真\t.jpg" }, H.N( f ) );
 				H.Click( f, "buttonTabDel_Click" );
-				Assert.Equal( new String[]{ "b.txt", "写真.jpg" }, H.N( f ) );
+				Assert.Equal( new String[]{ "b.txt", "c,d.txt", "写真.jpg" }, H.N( f ) );
 
 				H.Click( f, "buttonClear_Click" );
 				H.Click( f, "buttonCSVSave_Click" );

@@ -12,7 +12,7 @@ namespace PSSTPSST4.Tests
 <PSSTPSST>
 	<System version=""4.21"" allowHTTP=""False"" />
 	<Window x=""10"" y=""20"" width=""640"" height=""480"" pL_width=""290"" pB_height=""38"" pLB=""2"" pRB=""1"" pRB3_tab=""0"" />
-	<Directory>/tmp/history1
+	<Directory>/tmp/R&amp;D
 </Directory>
 	<Filter regex=""True"" ignorecase=""True"">^a
 </Filter>
@@ -36,7 +36,7 @@ namespace PSSTPSST4.Tests
 
 			Assert.Equal( 3, H.Get<ComboBox>( f, "comboBoxTimestampSup" ).Items.Count );
 			Assert.Equal( 2, H.Get<ComboBox>( f, "comboBoxExifSup" ).Items.Count );
-			Assert.Equal( "/tmp/history1", H.Get<ComboBox>( f, "comboBoxDirectory" ).Items[0] );
+			Assert.Equal( "/tmp/R&D", H.Get<ComboBox>( f, "comboBoxDirectory" ).Items[0] );
 			Assert.Equal( "^a\r\n", H.Get<TextBox>( f, "textBoxFilter" ).Text );
 			Assert.True( H.Get<RadioButton>( f, "radioButtonFilterREG" ).Checked );
 			Assert.True( H.Get<ToolStripButton>( f, "toolStripButtonL2" ).Checked );
