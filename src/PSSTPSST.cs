@@ -77,7 +77,7 @@ namespace PSSTPSST4
             // labelString
             // 
             this.labelString.BackColor = System.Drawing.Color.Transparent;
-            this.labelString.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", (((float)(9))), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
+            this.labelString.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelString.ForeColor = System.Drawing.Color.Black;
             this.labelString.Location = new System.Drawing.Point(25, 59);
             this.labelString.Name = "labelString";
@@ -111,7 +111,7 @@ namespace PSSTPSST4
             // 
             // FormProgress
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF((float)6, (float)12);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(256, 96);
@@ -286,9 +286,6 @@ namespace PSSTPSST4
         //XML文書からのInfo取得
         public void SetXmlDocument(XmlDocument doc)
         {
-            XmlElement        docnode = null;
-            XmlNode           node = null;
-
             string            _version;
             bool              _allowHTTP;
             int               _x;
@@ -322,11 +319,6 @@ namespace PSSTPSST4
 
             string            _file_timestamp;
 
-            Exception         e1 = null;
-            Exception         e2 = null;
-
-            docnode = doc.DocumentElement;
-
             // A missing node makes SelectSingleNode return null and InnerXml throw
             // NullReferenceException, and a bad number or flag throws FormatException. Either way
             // no field has changed yet, because values are collected in locals and copied only
@@ -351,9 +343,8 @@ namespace PSSTPSST4
             }
             catch (Exception e)
             {
-                e2 = e;
                 _pRB3_tab = 0;
-                System.Diagnostics.Debug.WriteLine(e2.ToString());
+                System.Diagnostics.Debug.WriteLine(e.ToString());
             }
             _directory = doc.SelectSingleNode("/PSSTPSST/Directory").InnerText;
             _filter = doc.SelectSingleNode("/PSSTPSST/Filter").InnerText;
@@ -378,9 +369,8 @@ namespace PSSTPSST4
             }
             catch (Exception e)
             {
-                e1 = e;
                 _file_timestamp = "CreationTime";
-                System.Diagnostics.Debug.WriteLine(e1.ToString());
+                System.Diagnostics.Debug.WriteLine(e.ToString());
             }
 
             version = _version;
@@ -433,11 +423,9 @@ namespace PSSTPSST4
             XmlDocument     doc = null;
             XmlDeclaration  dec;
             XmlElement      root = null;
-            XmlElement      node = null;
             XmlElement      child = null;
             XmlElement      ch_system = null;
-            XmlElement      ch_window = null;
-            XmlElement      ch_direcotry = null;
+            XmlElement      ch_directory = null;
             XmlElement      ch_filter = null;
             XmlElement      ch_exception = null;
             XmlElement      ch_append = null;
@@ -474,9 +462,9 @@ namespace PSSTPSST4
             child.SetAttribute("pRB3_tab", pRB3_tab.ToString());
             root.AppendChild(child);
 
-            ch_direcotry = doc.CreateElement("Directory");
-            ch_direcotry.AppendChild(doc.CreateTextNode(directory));
-            root.AppendChild(ch_direcotry);
+            ch_directory = doc.CreateElement("Directory");
+            ch_directory.AppendChild(doc.CreateTextNode(directory));
+            root.AppendChild(ch_directory);
 
             ch_filter = doc.CreateElement("Filter");
             ch_filter.SetAttribute("regex", filter_REG.ToString());
@@ -669,10 +657,10 @@ namespace PSSTPSST4
     class TextDiffList
     {
         /// <summary>
-        /// ship[0..step) are applied edits and ship[step..] can be redone. mirror is the text after
+        /// diffs[0..step) are applied edits and diffs[step..] can be redone. mirror is the text after
         /// the applied ones. A makeWhole pair takes two entries, and undo and redo step over both.
         /// </summary>
-        public List<TextDiff> ship;
+        public List<TextDiff> diffs;
         public int step;
         public bool locked;
 
@@ -689,7 +677,7 @@ namespace PSSTPSST4
         {
             this.locked = false;
             this.mirror = "";
-            this.ship = new List<TextDiff>();
+            this.diffs = new List<TextDiff>();
             this.step = 0;
             this.posSelectFrom = 0;
             this.posSelectLength = 0;
@@ -712,7 +700,7 @@ namespace PSSTPSST4
             int newtextLength;
 
             // A new edit drops everything that could still be redone.
-            this.ship.RemoveRange(this.step, this.ship.Count - this.step);
+            this.diffs.RemoveRange(this.step, this.diffs.Count - this.step);
 
             newtextLength = newtext.Length;
             mirrorLength = this.mirror.Length;
@@ -737,10 +725,10 @@ namespace PSSTPSST4
                 this.makeWhole(newtext, pos);
                 return;
             }
-            this.ship.Add(newdiff);
+            this.diffs.Add(newdiff);
 
             this.mirror = newtext;
-            this.step = this.ship.Count;
+            this.step = this.diffs.Count;
         }
 
         /// <summary>
@@ -748,12 +736,12 @@ namespace PSSTPSST4
         /// </summary>
         public void makeWhole(string newtext, int pos)
         {
-            this.ship.RemoveRange(this.step, this.ship.Count - this.step);
-            this.ship.Add(new TextDiff(this.TYPE_WHOLEa, 0, this.mirror.Length, this.mirror));
-            this.ship.Add(new TextDiff(this.TYPE_WHOLEb, 0, newtext.Length, newtext));
+            this.diffs.RemoveRange(this.step, this.diffs.Count - this.step);
+            this.diffs.Add(new TextDiff(this.TYPE_WHOLEa, 0, this.mirror.Length, this.mirror));
+            this.diffs.Add(new TextDiff(this.TYPE_WHOLEb, 0, newtext.Length, newtext));
             this.mirror = newtext;
 
-            this.step = this.ship.Count;
+            this.step = this.diffs.Count;
         }
 
         public bool canUndo()
@@ -777,7 +765,7 @@ namespace PSSTPSST4
 
             // Call only when canUndo is true. At step 0 the index is -1 and List throws
             // ArgumentOutOfRangeException.
-            getdiff = this.ship[this.step - 1];
+            getdiff = this.diffs[this.step - 1];
 
             if (getdiff.type == this.TYPE_INSERT)
             {
@@ -800,7 +788,7 @@ namespace PSSTPSST4
                 // A whole replacement is undone by taking the old text from the WHOLEa entry just
                 // before it, moving step back by two. start is 0 there, so the caret goes to the
                 // beginning.
-                getdiff = this.ship[this.step - 2];
+                getdiff = this.diffs[this.step - 2];
                 targetString = getdiff.diffstring;
                 this.posSelectFrom = getdiff.start;
                 this.posSelectLength = 0;
@@ -814,7 +802,7 @@ namespace PSSTPSST4
         public bool canRedo()
         {
             bool flag;
-            if (this.step < this.ship.Count)
+            if (this.step < this.diffs.Count)
             {
                 flag = true;
             }
@@ -831,7 +819,7 @@ namespace PSSTPSST4
             string targetString = null;
 
             // Call only when canRedo is true. step indexes the next entry to reapply.
-            getdiff = this.ship[this.step];
+            getdiff = this.diffs[this.step];
 
             if (getdiff.type == this.TYPE_INSERT)
             {
@@ -851,7 +839,7 @@ namespace PSSTPSST4
             {
                 // Redo reads the new text from the WHOLEb entry after WHOLEa and advances by two,
                 // so step never lands in the middle of a pair.
-                getdiff = this.ship[this.step + 1];
+                getdiff = this.diffs[this.step + 1];
                 targetString = getdiff.diffstring;
                 this.posSelectFrom = getdiff.start;
                 this.posSelectLength = 0;
@@ -994,25 +982,19 @@ namespace PSSTPSST4
         public void access()
         {
             XmlDocument webxml = null;
-            WebException we = null;
             HttpWebResponse hwr = null;
             // The current version goes to the server as the v query value, escaped.
-            HttpWebRequest result = (HttpWebRequest)WebRequest.Create(this.FIN_updatecheckURL + "?v=" + Uri.EscapeUriString(this.FIN_version));
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(this.FIN_updatecheckURL + "?v=" + Uri.EscapeUriString(this.FIN_version));
             System.IO.StreamReader sr = null;
             System.IO.Stream resStream = null;
             HttpWebResponse res = null;
 
             // Milliseconds: 5000 gives GetResponse five seconds.
-            result.Timeout = 5000;
+            request.Timeout = 5000;
 
-            resStream = null;
-            sr = null;
-            webxml = null;
-            we = null;
-            hwr = null;
             try
             {
-                res = (HttpWebResponse)result.GetResponse();
+                res = (HttpWebResponse)request.GetResponse();
                 resStream = res.GetResponseStream();
                 sr = new System.IO.StreamReader(resStream);
                 webxml = new XmlDocument();
@@ -1033,8 +1015,7 @@ namespace PSSTPSST4
             {
                 // Each failure branch clears every field and puts a message in webxml_logline, so
                 // nothing from an earlier success is left.
-                we = e;
-                if (we.Status == System.Net.WebExceptionStatus.Timeout)
+                if (e.Status == System.Net.WebExceptionStatus.Timeout)
                 {
                     webxml_version = "";
                     webxml_logline = "バージョン確認の通信がタイムアウトしました.";
@@ -1042,10 +1023,10 @@ namespace PSSTPSST4
                     webxml_infoStr = "";
                     webxml_infoURL = "";
                 }
-                else if (we.Status == System.Net.WebExceptionStatus.ProtocolError)
+                else if (e.Status == System.Net.WebExceptionStatus.ProtocolError)
                 {
                     // ProtocolError means the server answered, so Response carries the status.
-                    hwr = (HttpWebResponse)we.Response;
+                    hwr = (HttpWebResponse)e.Response;
                     if (hwr.StatusCode == HttpStatusCode.NotFound)
                     {
                         webxml_version = "";
