@@ -453,16 +453,16 @@ namespace PSSTPSST4
 			}
 
 			/* localize読み込み */
-			localizeXml channelXML = new localizeXml();
+			localizeXml readedLocalize = new localizeXml();
 
 			try
 			{
 				XmlDocument xdoc = new XmlDocument();
 				xdoc.Load( FIN_filereplacekey );
-				channelXML.SetXmlDocument(xdoc);
+				readedLocalize.SetXmlDocument(xdoc);
 
 				{
-					String[] v = channelXML.GetCollectionArray("Timestamp");
+					String[] v = readedLocalize.GetCollectionArray("Timestamp");
 					for( int i=0; i<v.Length; i++ )
 					{
 						comboBoxTimestampSup.Items.Add( v[i] );
@@ -475,7 +475,7 @@ namespace PSSTPSST4
 
 
 				{
-					String[] v = channelXML.GetCollectionArray("Exif");
+					String[] v = readedLocalize.GetCollectionArray("Exif");
 					for( int i=0; i<v.Length; i++ )
 					{
 						comboBoxExifSup.Items.Add( v[i] );
@@ -485,7 +485,7 @@ namespace PSSTPSST4
 				comboBoxExifSup.SelectedIndex = 0;
 
 				//keyreplace取得
-				keyreplace     = channelXML.GetKeyreplace();
+				keyreplace     = readedLocalize.GetKeyreplace();
 
 			}catch(System.Exception myEx){
 				voidExceptions( myEx );
@@ -615,7 +615,7 @@ namespace PSSTPSST4
 		/// <summary>
 		/// 使用されているリソースに後処理を実行します。
 		/// </summary>
-		private void la()
+		private void disposeComponents()
 		{
 			if( components != null )
 			{
@@ -2701,12 +2701,12 @@ namespace PSSTPSST4
 		{
 
 			//↓キーがドロップダウンしていない時に押された場合、ドロップダウンさせる。
-			if( e.KeyValue == 40 && comboBoxDirectory.DroppedDown == false )
+			if( e.KeyValue == (int)Keys.Down && comboBoxDirectory.DroppedDown == false )
 			{
 				comboBoxDirectory.DroppedDown = true;
 			}
 
-			if( e.KeyValue == 13 )
+			if( e.KeyValue == (int)Keys.Enter )
 			{
 				// Suppressing Enter keeps the combo box from handling the key itself, which would
 				// beep or replace the text.
@@ -3653,12 +3653,12 @@ namespace PSSTPSST4
 		private void comboAppendStr_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			//↓キーがドロップダウンしていない時に押された場合、ドロップダウンさせる。
-			if( e.KeyValue == 40 && comboAppendStr.DroppedDown == false )
+			if( e.KeyValue == (int)Keys.Down && comboAppendStr.DroppedDown == false )
 			{
 				comboAppendStr.DroppedDown = true;
 			}
 
-			if( e.KeyValue == 13 )
+			if( e.KeyValue == (int)Keys.Enter )
 			{
 				e.SuppressKeyPress = true;
 
@@ -3676,12 +3676,12 @@ namespace PSSTPSST4
 		private void comboAppendNum_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			//↓キーがドロップダウンしていない時に押された場合、ドロップダウンさせる。
-			if( e.KeyValue == 40 && comboAppendNum.DroppedDown == false )
+			if( e.KeyValue == (int)Keys.Down && comboAppendNum.DroppedDown == false )
 			{
 				comboAppendNum.DroppedDown = true;
 			}
 
-			if( e.KeyValue == 13 )
+			if( e.KeyValue == (int)Keys.Enter )
 			{
 				e.SuppressKeyPress = true;
 
@@ -3870,12 +3870,12 @@ namespace PSSTPSST4
 		private void comboReplaceF_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			//↓キーがドロップダウンしていない時に押された場合、ドロップダウンさせる。
-			if( e.KeyValue == 40 && comboReplaceF.DroppedDown == false )
+			if( e.KeyValue == (int)Keys.Down && comboReplaceF.DroppedDown == false )
 			{
 				comboReplaceF.DroppedDown = true;
 			}
 
-			if( e.KeyValue == 13 )
+			if( e.KeyValue == (int)Keys.Enter )
 			{
 				e.SuppressKeyPress = true;
 
@@ -3893,12 +3893,12 @@ namespace PSSTPSST4
 		private void comboReplaceR_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			//↓キーがドロップダウンしていない時に押された場合、ドロップダウンさせる。
-			if( e.KeyValue == 40 && comboReplaceR.DroppedDown == false )
+			if( e.KeyValue == (int)Keys.Down && comboReplaceR.DroppedDown == false )
 			{
 				comboReplaceR.DroppedDown = true;
 			}
 
-			if( e.KeyValue == 13 )
+			if( e.KeyValue == (int)Keys.Enter )
 			{
 				e.SuppressKeyPress = true;
 
@@ -3979,7 +3979,7 @@ namespace PSSTPSST4
 		/// </summary>
 		private void textBoxC_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (Control.ModifierKeys == Keys.Control && e.KeyValue == 65 )
+			if (Control.ModifierKeys == Keys.Control && e.KeyValue == (int)Keys.A )
 			{
 				textBoxC.SelectAll();
 				e.SuppressKeyPress = true;
@@ -3992,44 +3992,44 @@ namespace PSSTPSST4
 		/// </summary>
 		private void textBoxN_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
 		{
-			// Ctrl+Shift+Z must be tested before plain Ctrl+Z. Both branches compare key code 90
-			// (Z), and the plain-Ctrl test uses equality, so it would not match Ctrl+Shift anyway.
+			// Ctrl+Shift+Z must be tested before plain Ctrl+Z. Both branches compare Keys.Z,
+			// and the plain-Ctrl test uses equality, so it would not match Ctrl+Shift anyway.
 			// The order only keeps the redo test from depending on that.
-			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift && (Control.ModifierKeys & Keys.Control) == Keys.Control && e.KeyValue == 90 )
+			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift && (Control.ModifierKeys & Keys.Control) == Keys.Control && e.KeyValue == (int)Keys.Z )
 			{
 				redo();
 			}
-			else if (Control.ModifierKeys == Keys.Control && e.KeyValue == 90 )
+			else if (Control.ModifierKeys == Keys.Control && e.KeyValue == (int)Keys.Z )
 			{
 				undo();
 			}
-			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == 49)
+			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == (int)Keys.D1)
 			{
 				toolStripButtonL1.Checked = (toolStripButtonL1.Checked == false);
 				toolStripButtonL1_Click(null, null);
 			}
-			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == 50)
+			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == (int)Keys.D2)
 			{
 				toolStripButtonL2.Checked = (toolStripButtonL2.Checked == false);
 				toolStripButtonL2_Click(null, null);
 			}
-			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == 51)
+			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == (int)Keys.D3)
 			{
 				toolStripButtonL3.Checked = (toolStripButtonL3.Checked == false);
 				toolStripButtonL3_Click(null, null);
 			}
 
-			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == 54)
+			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == (int)Keys.D6)
 			{
 				toolStripButtonR1.Checked = (toolStripButtonR1.Checked == false);
 				toolStripButtonR1_Click(null, null);
 			}
-			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == 55)
+			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == (int)Keys.D7)
 			{
 				toolStripButtonR2.Checked = (toolStripButtonR2.Checked == false);
 				toolStripButtonR2_Click(null, null);
 			}
-			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == 56)
+			else if (Control.ModifierKeys == Keys.Alt && e.KeyValue == (int)Keys.D8)
 			{
 				toolStripButtonR3.Checked = (toolStripButtonR3.Checked == false);
 				toolStripButtonR3_Click(null, null);
@@ -4041,7 +4041,7 @@ namespace PSSTPSST4
 		/// </summary>
 		private void textBoxN_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if ( Control.ModifierKeys == Keys.Control && e.KeyValue == 65 )
+			if ( Control.ModifierKeys == Keys.Control && e.KeyValue == (int)Keys.A )
 			{
 				textBoxN.SelectAll();
 				e.SuppressKeyPress = true;
@@ -4546,7 +4546,7 @@ namespace PSSTPSST4
 			{
 				try
 				{
-					la();
+					disposeComponents();
 				}
 				finally
 				{
